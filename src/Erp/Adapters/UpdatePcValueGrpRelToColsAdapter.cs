@@ -114,13 +114,9 @@ namespace Erp.Adapters
             try
             {
                 agentParams = reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-                // Agent parameters are merged only when a parameter row already exists. With an
-                // empty dataset the fetched values are discarded.
-                if (reportData.UpdatePcValueGrpRelToColsParam.Count > 0)
-                {
-                    reportData.Clear();
-                    reportData.Merge(agentParams, false, MissingSchemaAction.Ignore);
-                }
+                // The fetched parameters replace what is there, also in an empty dataset.
+                reportData.Clear();
+                reportData.Merge(agentParams, false, MissingSchemaAction.Ignore);
             }
             catch
             {
