@@ -73,12 +73,12 @@ namespace Erp.Adapters
                 }
                 isConnected = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 result = false;
-                // Rethrowing with "throw ex" resets the stack trace, and the false result is never
-                // returned because the exception always propagates.
-                throw ex;
+                // The exception always propagates with its stack trace, so the false result is
+                // never returned.
+                throw;
             }
             return result;
         }
