@@ -3,8 +3,6 @@ using System.Data;
 
 using Ice.Lib.Framework;
 
-using Epicor.ServiceModel.Channels;
-
 namespace Erp.Adapters
 {
     /// <summary>

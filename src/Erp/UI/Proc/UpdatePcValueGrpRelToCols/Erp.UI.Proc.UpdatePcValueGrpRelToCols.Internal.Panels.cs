@@ -1,10 +1,7 @@
 namespace Erp.UI.Proc.UpdatePcValueGrpRelToCols
 {
     using Ice.Lib.Framework;
-    using Ice.Lib.Controls;
-    using Ice.Lib.ExceptionManager;
     using System.Windows.Forms;
-    using Ice.Lib.Customization;
     using System.Dynamic;
     
     

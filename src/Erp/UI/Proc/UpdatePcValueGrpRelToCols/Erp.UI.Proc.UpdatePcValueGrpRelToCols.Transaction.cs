@@ -2,10 +2,8 @@ namespace Erp.UI.Proc.UpdatePcValueGrpRelToCols
 {
     using System;
     using Ice.Lib.Framework;
-    using Ice.Lib.ExceptionManager;
     using System.Data;
     using System.Windows.Forms;
-    using Ice.Lib.Customization;
     
     
     /// <summary>
