@@ -105,13 +105,13 @@ namespace Erp.Adapters
             return result;
         }
 
-        public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             Erp.Proc.UpdatePcValueGrpRelToColsDataSet agentParams;
             bool result = true;
             try
             {
-                agentParams = reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                agentParams = reportBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
                 // The fetched parameters replace what is there, also in an empty dataset.
                 reportData.Clear();
                 reportData.Merge(agentParams, false, MissingSchemaAction.Ignore);
@@ -153,14 +153,14 @@ namespace Erp.Adapters
             return result;
         }
 
-        public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             bool result = true;
             try
             {
                 // The process identifier passed here must match the one in SaveProcessTask so the
                 // agent and the saved task refer to the same process.
-                reportBO.SubmitToAgent(reportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.UpdatePcValueGrpRelToCols");
+                reportBO.SubmitToAgent(reportData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.UpdatePcValueGrpRelToCols");
             }
             catch
             {

@@ -93,18 +93,18 @@ namespace Erp.UI.Proc.UpdatePcValueGrpRelToCols
         }
         
         // Wrapper method for adapter SubmitToAgent
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             this.preSubmit();
-            this.adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
         // Wrapper method for adapter GetParamsFromAgent
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             // No preSubmit here, because this reads saved parameters back rather than sending
             // them.
-            this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
         // Wrapper method for adapter clearData
