@@ -62,7 +62,7 @@ namespace Erp.Adapters
                 // proxy cannot be created.
                 if (sender != null && sender.GetType().GetInterface("ILaunch") != null && ((ILaunch)sender).Session != null)
                 {
-                    Ice.Core.Session session = (Ice.Core.Session)((ILaunch)sender).Session;
+                    Ice.Core.Session session = ((ILaunch)sender).Session;
                     reportBO = WCFServiceSupport.CreateImpl<Erp.Proxy.Proc.UpdatePcValueGrpRelToColsImpl>(session, ImplBase<Erp.Contracts.UpdatePcValueGrpRelToColsSvcContract>.UriPath);
                 }
                 else

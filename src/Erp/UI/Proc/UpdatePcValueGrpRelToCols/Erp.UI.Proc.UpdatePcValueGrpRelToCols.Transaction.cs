@@ -131,9 +131,7 @@ namespace Erp.UI.Proc.UpdatePcValueGrpRelToCols
         // Wrapper method for adapter GetNewParameters
         protected override bool adapterGetNewParameters()
         {
-            bool flagSuccess = true;
-            flagSuccess = this.adapter.GetNewParameters();
-            return flagSuccess;
+            return this.adapter.GetNewParameters();
         }
 
         #region Event Handlers
