@@ -2,7 +2,6 @@ namespace Erp.UI.Proc.UpdatePcValueGrpRelToCols
 {
     using Ice.Lib.Framework;
     using System.Windows.Forms;
-    using System.Dynamic;
     
     
     /// <summary>

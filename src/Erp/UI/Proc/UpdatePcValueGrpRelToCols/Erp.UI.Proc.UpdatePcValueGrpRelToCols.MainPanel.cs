@@ -1,6 +1,5 @@
 using System;
 using Ice.Lib.Framework;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDock;
 
